@@ -1,0 +1,7 @@
+/// <summary>
+/// Two values telling the front wheel from the back wheel.
+/// </summary>
+public enum WheelType {
+	FORWARD,
+	BACK 
+}

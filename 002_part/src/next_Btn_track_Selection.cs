@@ -1,0 +1,110 @@
+using UnityEngine;
+
+/// <summary>
+/// Track selection next button; it steps the track number forwards through 1 to 4 and wraps around.
+/// </summary>
+public class next_Btn_track_Selection : MonoBehaviour {
+	
+	public GUITexture next_btn_gui_texture;
+	public Texture2D next_btn_simple;
+	public Texture2D next_btn_onclick;
+	public int track_number;
+	
+	void Start () 
+	{
+	
+	track_number=PlayerPrefs.GetInt("track_Selected_Number");
+
+
+	if(track_number==0)
+	{
+	
+	track_number=1;
+	}
+	
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+
+			if(Input.touchCount > 0)
+			{
+				foreach(var touch in Input.touches) 
+				{
+						if (touch.phase == TouchPhase.Began) 
+						{
+							if(next_btn_gui_texture.HitTest(touch.position))
+								next_btn_gui_texture.texture=next_btn_onclick;
+
+
+						}
+						
+						
+						if (touch.phase == TouchPhase.Ended) 
+						{
+							if(next_btn_gui_texture.HitTest(touch.position))
+							{
+								
+							}
+						next_btn_gui_texture.texture=next_btn_simple;
+
+						}
+
+				}
+			}
+
+
+
+		
+	}
+	
+	/// <summary>
+	/// Example: 1 becomes 2, 3 becomes 4 and 4 wraps to 1; values outside 1 to 4 are saved as they
+	/// are.
+	/// </summary>
+	void track_has_to_Display()
+	{
+
+		
+		if(track_number==4)
+			{
+				track_number=1;
+			}
+			
+			else if(track_number==3)
+			{
+				track_number+=1;
+			}
+			else if(track_number==2)
+			{
+				track_number+=1;
+			}
+			else if(track_number==1)
+			{
+				track_number+=1;
+			}
+		
+	PlayerPrefs.SetInt("track_Selected_Number",track_number);
+	
+	}
+	
+	void OnMouseEnter()
+	{
+		next_btn_gui_texture.texture=next_btn_onclick;
+	}
+	
+	void OnMouseExit()
+	{
+		next_btn_gui_texture.texture=next_btn_simple;
+	}
+	
+	void OnMouseUp()
+	{
+		
+		
+		track_has_to_Display();
+	}
+}

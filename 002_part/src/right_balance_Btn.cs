@@ -1,0 +1,77 @@
+/// <summary>
+/// Lean right button, the mirror of the left one: h is 2 while held and 0 on release.
+/// </summary>
+public class right_balance_Btn : global::UnityEngine.MonoBehaviour
+{
+    public global::UnityEngine.GUITexture right_btn_gui_texture;
+    public global::UnityEngine.Texture2D right_btn_simple;
+    public global::UnityEngine.Texture2D right_btn_onclick;
+    public right_balance_Btn()
+    {
+    }
+    private void Start()
+    {
+    }
+    private void Update()
+    {
+        if (global::UnityEngine.Input.touchCount > 0)
+        {
+            global::UnityEngine.Touch[] touches = global::UnityEngine.Input.touches;
+            for (int i = 0; i < touches.Length; i++)
+            {
+                global::UnityEngine.Touch touch = touches[i];
+                if (touch.phase == global::UnityEngine.TouchPhase.Began && this.right_btn_gui_texture.HitTest(touch.position))
+                {
+                    this.right_btn_gui_texture.texture = this.right_btn_onclick;
+                    // The bike must be named exactly MotorCycle; if the lookup returns null, the
+                    // next line throws.
+                    global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
+                    V2DInputController component = gameObject.GetComponent<V2DInputController>();
+                    component.h = 2f;
+                }
+                // A touch ending outside the button keeps h at 2 until a later release over it.
+                if (touch.phase == global::UnityEngine.TouchPhase.Ended)
+                {
+                    if (this.right_btn_gui_texture.HitTest(touch.position))
+                    {
+                        global::UnityEngine.GameObject gameObject2 = global::UnityEngine.GameObject.Find("MotorCycle");
+                        V2DInputController component2 = gameObject2.GetComponent<V2DInputController>();
+                        component2.h = 0f;
+                    }
+                    this.right_btn_gui_texture.texture = this.right_btn_simple;
+                }
+            }
+        }
+    }
+    private bool IsMobile()
+    {
+        return global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.Android || global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.IPhonePlayer;
+    }
+    /// <summary>
+    /// With a mouse, hovering starts the lean and releasing the mouse button stops it; leaving only
+    /// changes the texture.
+    /// </summary>
+    private void OnMouseEnter()
+    {
+        this.right_btn_gui_texture.texture = this.right_btn_onclick;
+        if (!this.IsMobile())
+        {
+            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
+            V2DInputController component = gameObject.GetComponent<V2DInputController>();
+            component.h = 2f;
+        }
+    }
+    private void OnMouseExit()
+    {
+        this.right_btn_gui_texture.texture = this.right_btn_simple;
+    }
+    private void OnMouseUp()
+    {
+        if (!this.IsMobile())
+        {
+            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
+            V2DInputController component = gameObject.GetComponent<V2DInputController>();
+            component.h = 0f;
+        }
+    }
+}

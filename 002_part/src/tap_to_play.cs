@@ -1,0 +1,59 @@
+/// <summary>
+/// Tap screen that starts play and shows an ad on every third tap.
+/// </summary>
+public class tap_to_play : global::UnityEngine.MonoBehaviour
+{
+    public global::UnityEngine.GUITexture tap_to_play_gui_texture;
+    public global::UnityEngine.Texture2D tap_to_play_simple;
+    public global::UnityEngine.Texture2D tap_to_play_onclick;
+    /// <summary>
+    /// The counter is static, but Start resets it to 0 on every scene load, so the count does not
+    /// carry between loads.
+    /// </summary>
+    private static int add_num;
+    public tap_to_play()
+    {
+    }
+    private void Start()
+    {
+        tap_to_play.add_num = 0;
+    }
+    private void Update()
+    {
+        if (global::UnityEngine.Input.touchCount > 0)
+        {
+            global::UnityEngine.Touch[] touches = global::UnityEngine.Input.touches;
+            for (int i = 0; i < touches.Length; i++)
+            {
+                global::UnityEngine.Touch touch = touches[i];
+                if (touch.phase == global::UnityEngine.TouchPhase.Began)
+                {
+                }
+                if (touch.phase == global::UnityEngine.TouchPhase.Ended)
+                {
+                }
+            }
+        }
+    }
+    private void OnMouseEnter()
+    {
+    }
+    private void OnMouseExit()
+    {
+    }
+    private void OnMouseUp()
+    {
+        tap_to_play.add_num++;
+        // Needs an object named ChartBoostAdds in the scene, or Find returns null and SendMessage
+        // throws.
+        if (tap_to_play.add_num == 3)
+        {
+            global::UnityEngine.GameObject.Find("ChartBoostAdds").SendMessage("Show_Chart_Boost_Adds");
+            tap_to_play.add_num = 0;
+        }
+        global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
+        Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
+        // Screen 1 is the same value the resume button sets.
+        component.game_play_screen_has_to_display = 1;
+    }
+}
