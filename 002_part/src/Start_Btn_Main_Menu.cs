@@ -15,8 +15,8 @@ public class Start_Btn_Main_Menu : MonoBehaviour {
 
 	void Start () 
 	{
-	// Resets the stored level number to 1 each time the main menu opens.
-	PlayerPrefs.SetInt("Level_No",1);
+	// Resets the stored stage number to 1 each time the main menu opens.
+	PlayerPrefs.SetInt("Stage-no",1);
 	}
 	
 	// Update is called once per frame
