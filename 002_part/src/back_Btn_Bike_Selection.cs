@@ -67,8 +67,8 @@ public class back_Btn_Bike_Selection : MonoBehaviour {
 	/// </summary>
 	void Bike_has_to_Display()
 	{
-
-		
+	// Starts from the stored number, which the other button may have changed since Start.
+	bike_number=PlayerPrefs.GetInt("Bike_Selected_Number",bike_number);
 			if(bike_number==2)
 			{
 				bike_number--;

@@ -63,8 +63,8 @@ public class back_Btn_track_Selection : MonoBehaviour {
 	/// </summary>
 	void track_has_to_Display()
 	{
-
-		
+	// Starts from the stored number, which the other button may have changed since Start.
+	track_number=PlayerPrefs.GetInt("track_Selected_Number",track_number);
 			if(track_number==4)
 			{
 				track_number--;

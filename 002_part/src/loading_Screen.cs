@@ -2,14 +2,14 @@ using UnityEngine;
 
 /// <summary>
 /// Loads the scene whose build index equals the stored track number, so track N must be scene N in
-/// the build settings; an unset key gives 0.
+/// the build settings; an unset key counts as track 1, as on the track buttons.
 /// </summary>
 public class loading_Screen : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () 
 	{
-		Application.LoadLevel(PlayerPrefs.GetInt("track_Selected_Number"));
+		Application.LoadLevel(PlayerPrefs.GetInt("track_Selected_Number",1));
 	}
 	
 	// Update is called once per frame

@@ -69,8 +69,8 @@ public class next_Btn_Bike_Selection : MonoBehaviour {
 	
 	void Bike_has_to_Display()
 	{
-
-		
+	// Starts from the stored number, which the other button may have changed since Start.
+	bike_number=PlayerPrefs.GetInt("Bike_Selected_Number",bike_number);
 		 if(bike_number==2)
 			{
 				bike_number=1;

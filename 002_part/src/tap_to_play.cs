@@ -7,8 +7,7 @@ public class tap_to_play : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D tap_to_play_simple;
     public global::UnityEngine.Texture2D tap_to_play_onclick;
     /// <summary>
-    /// The counter is static, but Start resets it to 0 on every scene load, so the count does not
-    /// carry between loads.
+    /// The counter is static, so the taps count across scene loads, one tap to play per load.
     /// </summary>
     private static int add_num;
     public tap_to_play()
@@ -16,7 +15,6 @@ public class tap_to_play : global::UnityEngine.MonoBehaviour
     }
     private void Start()
     {
-        tap_to_play.add_num = 0;
     }
     private void Update()
     {
