@@ -1,0 +1,249 @@
+using UnityEngine;
+using Xunit;
+
+public class StageTests : GameTest {
+
+	[Fact]
+	public void TapToPlayRunsPauseFreezesResumeRuns() {
+		PlayerPrefs.SetInt( "Volume_main_back_ground", 1 );
+		this.Start( "Stage1" );
+		Assert.NotNull( Find( "Tap_To_Play" ) );
+		Assert.Equal( 0, Time.timeScale );
+
+		this.Do( "click Tap_To_Play" );
+		Assert.Equal( 1, Time.timeScale );
+		Assert.Equal( 1, Find( "MotorCycle" ).audio.volume );
+		Assert.NotNull( Find( "Race_Btn" ) );
+
+		this.Do( "click Pause_Btn" );
+		Assert.Equal( 0, Time.timeScale );
+		Assert.Equal( 0, Find( "MotorCycle" ).audio.volume );
+
+		this.Do( "click Resume_Btn" );
+		Assert.Equal( 1, Time.timeScale );
+		Assert.NotNull( Find( "Pause_Btn" ) );
+	}
+
+	[Fact]
+	public void BikeSoundFollowsTheSoundSetting() {
+		PlayerPrefs.SetInt( "Volume_main_back_ground", 0 );
+		this.Start( "Stage1" );
+
+		this.Do( "click Tap_To_Play" );
+
+		Assert.Equal( 0, Find( "MotorCycle" ).audio.volume );
+	}
+
+	[Fact]
+	public void ThrottleBrakeAndLeanDriveTheBike() {
+		this.Ride();
+		Wheel2D wheel = Bike.parts.GetWheelByName( "BackWheel" );
+
+		this.Do( "enter Race_Btn", "frames 10" );
+		Assert.True( wheel.angularSpeed > 1 );
+
+		this.Do( "exit Race_Btn", "enter Break_Btn", "frames 1" );
+		Assert.Equal( 0, wheel.angularSpeed );
+
+		this.Do( "up Break_Btn", "enter Right_Btn", "frames 10", "up Right_Btn" );
+		Assert.InRange( Find( "MotorCycle" ).transform.eulerAngles.z, 180, 359.9f );
+	}
+
+	[Fact]
+	public void JumpPushesTheBikeUpWhileAWheelTouchesTheGround() {
+		this.Ride();
+
+		this.Do( "enter Jump_Btn", "contact Ground BackWheel" );
+
+		Assert.True( Find( "MotorCycle" ).rigidbody.velocity.y > 0 );
+	}
+
+	[Fact]
+	public void NoJumpWithoutTheButtonOrAfterTheRearWheelLeaves() {
+		this.Ride();
+		this.Do( "contact Ground ForwardWheel" );
+		Assert.Equal( 0, Find( "MotorCycle" ).rigidbody.velocity.y );
+
+		this.Do( "enter Jump_Btn", "part Ground BackWheel", "contact Star1 BackWheel" );
+		Assert.Equal( 0, Pref( "is_grounded" ) );
+		Assert.Equal( 0, Find( "MotorCycle" ).rigidbody.velocity.y );
+	}
+
+	[Fact]
+	public void ThreeStarsAddATrophyAndTheBarShowsStarsTrophiesAndTime() {
+		PlayerPrefs.SetInt( "total_trophies", 2 );
+		this.Ride();
+
+		this.Do( "contact Star1 MotorCycle", "contact Star2 Biker_Boy", "contact Star3 MotorCycle", "frames 130" );
+
+		Assert.Null( Find( "Star1" ) );
+		Assert.Equal( 3, Pref( "current_Stars0" ) );
+		Assert.Equal( 3, Pref( "total_trophies" ) );
+		Assert.Equal( "3", Text( "Stars_Collected" ) );
+		Assert.Equal( "3", Text( "Trophies_Collected" ) );
+		Assert.Equal( "0:02", Text( "Total_Time" ) );
+		Assert.Equal( 2, Pref( "current_stage_time" ) );
+	}
+
+	[Fact]
+	public void TwoStarsAddNoTrophy() {
+		this.Ride();
+
+		this.Do( "contact Star1 MotorCycle", "contact Star3 MotorCycle" );
+
+		Assert.Equal( 2, Pref( "current_Stars0" ) );
+		Assert.Equal( 0, Pref( "total_trophies" ) );
+	}
+
+	[Fact]
+	public void TimerStandsStillBeforeTheTapAndWhilePaused() {
+		this.Start( "Stage1" );
+		this.Do( "frames 130" );
+		Assert.Equal( "0:00", Text( "Total_Time" ) );
+
+		this.Do( "click Tap_To_Play", "click Pause_Btn", "frames 130" );
+
+		Assert.Equal( 0, Pref( "current_stage_time" ) );
+	}
+
+	[Fact]
+	public void RiderInTheFailZoneFailsAndBikeAtTheFinishCompletes() {
+		this.Ride();
+		this.Do( "contact Fail_Zone Biker_Boy" );
+		Assert.NotNull( Find( "Level_Failed_Screen" ) );
+		Assert.Null( Find( "Game_Play_Btns_Screen" ) );
+
+		this.Ride();
+		this.Do( "contact MotorCycle Finish" );
+		Assert.NotNull( Find( "Level_Completed_Screen" ) );
+		Assert.Null( Find( "Level_Failed_Screen" ) );
+	}
+
+	[Fact]
+	public void ThreeStarResultsShowTimesStarsNextAndUnlockAStage() {
+		PlayerPrefs.SetInt( "Stage-no", 1 );
+		this.Ride();
+		this.Do( "frames 130" );
+
+		this.Finish( 3 );
+
+		Assert.Equal( "0:02", Text( "Current_Time" ) );
+		Assert.Equal( "0:02", Text( "Best_Time" ) );
+		Assert.Equal( 2, Pref( "best_time1" ) );
+		Assert.Equal( "stars_3", Texture( "Current_Stars" ) );
+		Assert.NotNull( Find( "Next_Btn" ) );
+		Assert.Equal( 1, Pref( "total-unlock" ) );
+		Assert.Equal( 3, Pref( "Stars1" ) );
+	}
+
+	[Theory]
+	[InlineData( 0, "stars_0" )]
+	[InlineData( 2, "stars_2" )]
+	public void FewerStarsHideNextAndUnlockNothing( int stars, string picture ) {
+		this.Ride();
+
+		this.Finish( stars );
+
+		Assert.Equal( picture, Texture( "Current_Stars" ) );
+		Assert.Null( Find( "Next_Btn" ) );
+		Assert.Equal( 0, Pref( "total-unlock" ) );
+		Assert.Equal( stars, Pref( "Stars0" ) );
+	}
+
+	[Theory]
+	[InlineData( 5, "0:02", 2 )]
+	[InlineData( 1, "0:01", 1 )]
+	[InlineData( 2, "0:02", 2 )]
+	public void BestTimeKeptUnlessBeaten( int storedBest, string shown, int kept ) {
+		PlayerPrefs.SetInt( "best_time0", storedBest );
+		this.Ride();
+		this.Do( "frames 130" );
+
+		this.Finish( 0 );
+
+		Assert.Equal( shown, Text( "Best_Time" ) );
+		Assert.Equal( kept, Pref( "best_time0" ) );
+	}
+
+	[Fact]
+	public void NextReplayAndHome() {
+		PlayerPrefs.SetInt( "Stage-no", 1 );
+		this.Ride();
+		this.Finish( 3 );
+		this.Do( "click Next_Btn" );
+		Assert.Equal( "Stage2", Scene );
+		Assert.Equal( 2, Pref( "Stage-no" ) );
+
+		this.Do( "click Tap_To_Play", "contact Star1 MotorCycle", "click Pause_Btn", "click Replay_Btn", "frames 1" );
+		Assert.Equal( "Stage2", Scene );
+		Assert.NotNull( Find( "Star1" ) );
+		Assert.NotNull( Find( "Tap_To_Play" ) );
+
+		this.Do( "click Tap_To_Play", "click Pause_Btn", "click Home_Btn", "frames 1" );
+		Assert.Equal( "Main_Menu_Final", Scene );
+		Assert.Equal( 1, Time.timeScale );
+	}
+
+	[Fact]
+	public void FromTheMenuThroughTrackOneAFinishedStageOneLeadsToStageTwo() {
+		this.Start();
+		this.Do( "frames 1", "click Start_Btn", "click Play_Btn", "frames 1", "click Play_Btn", "frames 1" );
+		Assert.Equal( "Stage1", Scene );
+
+		this.Do( "click Tap_To_Play", "frames 70" );
+		this.Finish( 3 );
+		this.Do( "click Next_Btn" );
+
+		Assert.Equal( "Stage2", Scene );
+		Assert.Equal( 1, Pref( "best_time1" ) );
+		Assert.Equal( 3, Pref( "Stars1" ) );
+	}
+
+	[Fact]
+	public void FollowCameraStaysAboveAndBehindTheBike() {
+		this.Ride();
+		Find( "MotorCycle" ).transform.position = new Vector3( 20, 3, 0 );
+
+		this.Do( "frames 1" );
+
+		Vector3 camera = Find( "Main_Camera" ).transform.position;
+		Assert.Equal( 20, camera.x, 3 );
+		Assert.Equal( 4.8f, camera.y, 3 );
+		Assert.Equal( -1.5f, camera.z, 3 );
+	}
+
+	[Fact]
+	public void SettingsPanelOpensWritesLiveValuesShowsInfoAndCloses() {
+		this.Ride();
+
+		this.Do( "gui 20 20", "gui 165 100" );
+		Assert.Equal( 50.5f, Bike.mass, 2 );
+
+		this.Do( "gui 160 20", "gui 155 100" );
+		Assert.All( Bike.parts.wheels, wheel => Assert.Equal( 1.05f, wheel.size, 2 ) );
+
+		this.Do( "enter Race_Btn", "frames 5", "gui 260 20" );
+		Assert.Contains( "Torgue:", EngineHost.guiLabels );
+		Assert.True( Bike.currentTorgue > 0 );
+		Assert.Contains( System.Math.Round( Bike.currentTorgue, 2 ).ToString(), EngineHost.guiLabels );
+		Assert.Contains( "BackWheel", EngineHost.guiLabels );
+
+		this.Do( "gui 330 20", "frames 1" );
+		Assert.Equal( new[] { "[Open Settings]" }, EngineHost.guiLabels );
+	}
+
+	[Fact]
+	public void SettingsSlidersClampTheLiveValuesToTheirRanges() {
+		this.Ride();
+		Bike.mass = 500;
+		Bike.maxSpeed = 0;
+		Bike.parts.wheels[0].size = 5;
+
+		this.Do( "gui 20 20" );
+		Assert.Equal( 100, Bike.mass );
+		Assert.Equal( 0.5f, Bike.maxSpeed );
+
+		this.Do( "gui 160 20" );
+		Assert.Equal( 2, Bike.parts.wheels[1].size );
+	}
+}
