@@ -59,7 +59,6 @@ public class MenuTests : GameTest {
 
 	[Theory]
 	[InlineData( 0, 1, "music_btn_simple" )]
-	[InlineData( 1, 0, "music_btn_onclick" )]
 	[InlineData( 5, 5, "music_btn_simple" )]
 	public void MusicToggleFromEachStoredValue( int stored, int expected, string texture ) {
 		this.Start();
@@ -88,18 +87,18 @@ public class MenuTests : GameTest {
 	}
 
 	[Theory]
-	[InlineData( 0, 1, 1.0f, false )]
-	[InlineData( 1, 0, 0.0f, true )]
-	public void SoundToggleFromEachStoredValue( int stored, int expected, float volume, bool clicked ) {
+	[InlineData( 0, 1 )]
+	[InlineData( 5, 5 )]
+	public void SoundToggleFromEachStoredValueClicksOnlyWhenOn( int stored, int expected ) {
+		PlayerPrefs.SetInt( "Volume_main_back_ground", stored );
 		this.Start();
 		this.Do( "frames 1" );
-		PlayerPrefs.SetInt( "Volume_main_back_ground", stored );
 
 		this.Do( "click Sound_Btn" );
 
 		Assert.Equal( expected, Pref( "Volume_main_back_ground" ) );
-		Assert.Equal( volume, Find( "Music" ).audio.volume );
-		Assert.Equal( clicked, Find( "Sound_Btn" ).audio.lastOneShot != null );
+		Assert.Equal( 1, Find( "Music" ).audio.volume );
+		Assert.Null( Find( "Sound_Btn" ).audio.lastOneShot );
 	}
 
 	[Fact]

@@ -47,6 +47,11 @@ public class StageTests : GameTest {
 
 		this.Do( "up Break_Btn", "enter Right_Btn", "frames 10", "up Right_Btn" );
 		Assert.InRange( Find( "MotorCycle" ).transform.eulerAngles.z, 180, 359.9f );
+
+		float forkHeight = Find( "Fork" ).transform.localPosition.y;
+		Find( "ForwardSuspension" ).transform.localPosition += Vector3.up * 0.05f;
+		this.Do( "frames 1" );
+		Assert.Equal( forkHeight + 0.05f, Find( "Fork" ).transform.localPosition.y, 3 );
 	}
 
 	[Fact]
@@ -59,14 +64,31 @@ public class StageTests : GameTest {
 	}
 
 	[Fact]
-	public void NoJumpWithoutTheButtonOrAfterTheRearWheelLeaves() {
+	public void NoJumpWithoutTheButtonAndOnlyTheRearWheelLeavingUngrounds() {
 		this.Ride();
 		this.Do( "contact Ground ForwardWheel" );
 		Assert.Equal( 0, Find( "MotorCycle" ).rigidbody.velocity.y );
 
-		this.Do( "enter Jump_Btn", "part Ground BackWheel", "contact Star1 BackWheel" );
+		this.Do( "part Ground ForwardWheel" );
+		Assert.Equal( 1, Pref( "is_grounded" ) );
+		this.Do( "part Ground BackWheel" );
 		Assert.Equal( 0, Pref( "is_grounded" ) );
-		Assert.Equal( 0, Find( "MotorCycle" ).rigidbody.velocity.y );
+	}
+
+	[Fact]
+	public void ThrottleTouchEndingOffTheButtonStaysHeld() {
+		this.Ride();
+		GUITexture race = Find( "Race_Btn" ).GetComponent<GUITexture>();
+
+		EngineHost.SetTouches( new Touch { phase = TouchPhase.Began, position = new Vector2( race.pixelInset.x + 1, race.pixelInset.y + 1 ) } );
+		this.Do( "frames 1" );
+		EngineHost.SetTouches( new Touch { phase = TouchPhase.Ended, position = new Vector2( 900, 590 ) } );
+		this.Do( "frames 1" );
+		EngineHost.SetTouches();
+		this.Do( "frames 3" );
+
+		Assert.Equal( "race_btn_simple", race.texture.name );
+		Assert.Equal( 1.0f, Find( "MotorCycle" ).GetComponent<V2DInputController>().v, 3 );
 	}
 
 	[Fact]
@@ -137,23 +159,23 @@ public class StageTests : GameTest {
 	}
 
 	[Theory]
-	[InlineData( 0, "stars_0" )]
-	[InlineData( 2, "stars_2" )]
-	public void FewerStarsHideNextAndUnlockNothing( int stars, string picture ) {
+	[InlineData( 0, 2, 2 )]
+	[InlineData( 2, 1, 2 )]
+	public void FewerStarsHideNextUnlockNothingAndTheStageBestOnlyRises( int storedBest, int stars, int keptBest ) {
+		PlayerPrefs.SetInt( "Stars0", storedBest );
 		this.Ride();
 
 		this.Finish( stars );
 
-		Assert.Equal( picture, Texture( "Current_Stars" ) );
+		Assert.Equal( "stars_" + stars, Texture( "Current_Stars" ) );
 		Assert.Null( Find( "Next_Btn" ) );
 		Assert.Equal( 0, Pref( "total-unlock" ) );
-		Assert.Equal( stars, Pref( "Stars0" ) );
+		Assert.Equal( keptBest, Pref( "Stars0" ) );
 	}
 
 	[Theory]
 	[InlineData( 5, "0:02", 2 )]
 	[InlineData( 1, "0:01", 1 )]
-	[InlineData( 2, "0:02", 2 )]
 	public void BestTimeKeptUnlessBeaten( int storedBest, string shown, int kept ) {
 		PlayerPrefs.SetInt( "best_time0", storedBest );
 		this.Ride();

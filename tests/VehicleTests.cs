@@ -32,16 +32,14 @@ public class VehicleTests : GameTest {
 		Assert.All( Bike.parts.wheels, wheel => Assert.True( wheel.angularSpeed > 0 ) );
 	}
 
-	[Theory]
-	[InlineData( "Left_Btn", 0.1f, 180 )]
-	[InlineData( "Right_Btn", 180, 359.9f )]
-	public void LeaningTurnsTheBodyAboutZ( string button, float from, float to ) {
+	[Fact]
+	public void LeaningLeftTurnsTheBodyBackAboutZ() {
 		this.Ride();
 
-		this.Do( "enter " + button, "frames 10" );
+		this.Do( "enter Left_Btn", "frames 10" );
 
 		Vector3 euler = Find( "MotorCycle" ).transform.eulerAngles;
-		Assert.InRange( euler.z, from, to );
+		Assert.InRange( euler.z, 0.1f, 180 );
 		Assert.Equal( 0, euler.x, 3 );
 	}
 

@@ -57,7 +57,6 @@ namespace UnityEngine {
 
 	public static class Screen {
 
-		public static int width = 960;
 		public static int height = 600;
 	}
 }

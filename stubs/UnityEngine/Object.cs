@@ -103,10 +103,6 @@ namespace UnityEngine {
 			this.SendMessage( methodName, null, SendMessageOptions.RequireReceiver );
 		}
 
-		public void SendMessage( string methodName, object value ) {
-			this.SendMessage( methodName, value, SendMessageOptions.RequireReceiver );
-		}
-
 		/// <summary>
 		/// Calls the named method, public or private, on each script here; a missing receiver is
 		/// logged, not thrown.
