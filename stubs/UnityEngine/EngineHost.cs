@@ -19,7 +19,7 @@ namespace UnityEngine {
 		public static bool quitRequested;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
-		internal static readonly List<Object> destroyQueue = new List<Object>();
+		internal static readonly List<GameObject> destroyQueue = new List<GameObject>();
 		internal static bool building;
 		internal static int loadedLevel = -1;
 
@@ -103,8 +103,8 @@ namespace UnityEngine {
 			Call( "OnGUI" );
 			GUI.click = null;
 
-			foreach ( Object obj in destroyQueue.ToList() )
-				Remove( obj as GameObject ?? ( (Component)obj ).gameObject );
+			foreach ( GameObject go in destroyQueue.ToList() )
+				Remove( go );
 			destroyQueue.Clear();
 			if ( pendingLoad.HasValue ) {
 				int index = pendingLoad.Value;

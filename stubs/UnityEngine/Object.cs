@@ -13,7 +13,10 @@ namespace UnityEngine {
 
 		internal bool destroyed;
 
-		public static void Destroy( Object obj ) {
+		/// <summary>
+		/// The object and its children leave the scene at the end of the frame.
+		/// </summary>
+		public static void Destroy( GameObject obj ) {
 			EngineHost.destroyQueue.Add( obj );
 		}
 
