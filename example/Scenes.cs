@@ -429,7 +429,7 @@ public static class Scenes {
 	}
 
 	/// <summary>
-	/// A button with its click sound source; its picture gets the next free screen rectangle.
+	/// A button with its click sound source.
 	/// </summary>
 	private static GameObject Button( string name, GameObject parent ) {
 		GameObject go = Make( name, parent );
@@ -437,6 +437,9 @@ public static class Scenes {
 		return go;
 	}
 
+	/// <summary>
+	/// A picture on the next free screen rectangle of the scene.
+	/// </summary>
 	private static GUITexture Picture( GameObject go, string texture ) {
 		GUITexture picture = go.AddComponent<GUITexture>();
 		picture.texture = new Texture2D( texture );
