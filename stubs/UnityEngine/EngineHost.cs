@@ -39,10 +39,8 @@ namespace UnityEngine {
 		}
 
 		public static void Load( int index ) {
-			if ( index < 0 || index >= scenes.Count ) {
-				Log( "Level " + index + " couldn't be loaded because it has not been added to the build settings." );
+			if ( !InBuild( index ) )
 				return;
-			}
 			foreach ( GameObject go in objects.ToList() )
 				Remove( go );
 			loadedLevel = index;
@@ -114,10 +112,18 @@ namespace UnityEngine {
 		}
 
 		internal static void RequestLoad( int index ) {
-			if ( index < 0 || index >= scenes.Count )
-				Log( "Level " + index + " couldn't be loaded because it has not been added to the build settings." );
-			else
+			if ( InBuild( index ) )
 				pendingLoad = index;
+		}
+
+		/// <summary>
+		/// Whether a scene has that build index; one that hasn't is logged.
+		/// </summary>
+		private static bool InBuild( int index ) {
+			if ( index >= 0 && index < scenes.Count )
+				return true;
+			Log( "Level " + index + " couldn't be loaded because it has not been added to the build settings." );
+			return false;
 		}
 
 		internal static int SceneIndex( string name ) {
