@@ -36,13 +36,16 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// A click takes the value under the point; the result always lies in the range.
+		/// A click takes the value under the point; the result always lies in the range and is kept
+		/// among the labels where the thumb stands, rounded to two places.
 		/// </summary>
 		public static float HorizontalSlider( Rect position, float value, float leftValue, float rightValue ) {
 			Vector2 point;
 			if ( Take( position, out point ) )
 				value = leftValue + ( point.x - position.x ) / position.width * ( rightValue - leftValue );
-			return Mathf.Clamp( value, leftValue, rightValue );
+			value = Mathf.Clamp( value, leftValue, rightValue );
+			labels.Add( "<" + System.Math.Round( value, 2 ).ToString( System.Globalization.CultureInfo.InvariantCulture ) + ">" );
+			return value;
 		}
 
 		public static void Label( Rect position, string text ) {
