@@ -81,7 +81,9 @@ public static class Commands {
 	}
 
 	/// <summary>
-	/// A touch begins on the object's picture for one frame and ends there the next.
+	/// A touch begins on the object's picture for one frame and ends there the next. As on a player
+	/// that turns touches into mouse input, the object also gets OnMouseEnter with the touch's start,
+	/// then OnMouseUp and OnMouseExit with its end.
 	/// </summary>
 	private static void Tap( TextWriter output, string name ) {
 		GameObject go = Find( output, name );
@@ -94,8 +96,11 @@ public static class Commands {
 		}
 		Vector2 center = new Vector2( picture.pixelInset.x + picture.pixelInset.width / 2, picture.pixelInset.y + picture.pixelInset.height / 2 );
 		EngineHost.SetTouches( new Touch { phase = TouchPhase.Began, position = center } );
+		go.SendMessage( "OnMouseEnter", null, SendMessageOptions.DontRequireReceiver );
 		EngineHost.RunFrame();
 		EngineHost.SetTouches( new Touch { phase = TouchPhase.Ended, position = center } );
+		go.SendMessage( "OnMouseUp", null, SendMessageOptions.DontRequireReceiver );
+		go.SendMessage( "OnMouseExit", null, SendMessageOptions.DontRequireReceiver );
 		EngineHost.RunFrame();
 		EngineHost.SetTouches();
 	}

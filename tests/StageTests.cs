@@ -222,6 +222,53 @@ public class StageTests : GameTest {
 	}
 
 	[Fact]
+	public void FromTheMenuThroughTrackThreeAFinishedStageThreeKeepsItsOwnResultsAndLeadsToStageFour() {
+		PlayerPrefs.SetInt( "best_time1", 9 );
+		PlayerPrefs.SetInt( "Stars1", 2 );
+		this.Start();
+		this.Do( "frames 1", "click Start_Btn", "click Play_Btn", "frames 1", "click Next_Btn", "click Next_Btn", "click Play_Btn", "frames 1" );
+		Assert.Equal( "Stage3", Scene );
+
+		this.Do( "click Tap_To_Play", "frames 70" );
+		this.Finish( 3 );
+		this.Do( "click Next_Btn" );
+
+		Assert.Equal( "Stage4", Scene );
+		Assert.Equal( 1, Pref( "best_time3" ) );
+		Assert.Equal( 3, Pref( "Stars3" ) );
+		Assert.Equal( 9, Pref( "best_time1" ) );
+		Assert.Equal( 2, Pref( "Stars1" ) );
+	}
+
+	[Fact]
+	public void OnAndroidTapsAloneLeadFromTheMenuThroughTrackTwoToStageThreeEachActingOnce() {
+		this.Start( "--android" );
+		this.Do( "frames 1", "tap Music_Btn" );
+		Assert.Equal( 0, Pref( "Music_main_back_ground" ) );
+		this.Do( "tap Music_Btn" );
+		Assert.Equal( 1, Pref( "Music_main_back_ground" ) );
+
+		this.Do( "tap Start_Btn", "frames 1" );
+		Assert.Equal( "Select-Bike-Level", Scene );
+		this.Do( "tap Play_Btn", "frames 1", "tap Next_Btn" );
+		Assert.Equal( "track_2", Texture( "Track_Picture" ) );
+		this.Do( "tap Play_Btn", "frames 1" );
+		Assert.Equal( "Stage2", Scene );
+
+		this.Do( "tap Tap_To_Play" );
+		Assert.Equal( 1, Time.timeScale );
+		this.Do( "tap Pause_Btn" );
+		Assert.Equal( 0, Time.timeScale );
+		this.Do( "tap Resume_Btn", "frames 1" );
+		Assert.Equal( 1, Time.timeScale );
+
+		this.Finish( 3 );
+		this.Do( "tap Next_Btn", "frames 1" );
+		Assert.Equal( "Stage3", Scene );
+		Assert.Equal( 3, Pref( "Stage-no" ) );
+	}
+
+	[Fact]
 	public void FollowCameraStaysAboveAndBehindTheBike() {
 		this.Ride();
 		Find( "MotorCycle" ).transform.position = new Vector3( 20, 3, 0 );
