@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +21,8 @@ public class StageTests : GameTest {
 		Assert.Equal( 0, Time.timeScale );
 		Assert.Equal( 0, Find( "MotorCycle" ).audio.volume );
 
+		this.Do( "enter Resume_Btn", "exit Resume_Btn", "frames 1" );
+		Assert.Equal( 0, Time.timeScale );
 		this.Do( "click Resume_Btn" );
 		Assert.Equal( 1, Time.timeScale );
 		Assert.NotNull( Find( "Pause_Btn" ) );
@@ -48,6 +52,14 @@ public class StageTests : GameTest {
 		this.Do( "up Break_Btn", "enter Right_Btn", "frames 10", "up Right_Btn" );
 		Assert.InRange( Find( "MotorCycle" ).transform.eulerAngles.z, 180, 359.9f );
 
+		V2DInputController input = Find( "MotorCycle" ).GetComponent<V2DInputController>();
+		this.Do( "enter Left_Btn", "exit Left_Btn" );
+		Assert.Equal( 0, input.h );
+		this.Do( "enter Right_Btn", "exit Right_Btn", "enter Break_Btn", "exit Break_Btn", "enter Jump_Btn", "exit Jump_Btn" );
+		Assert.Equal( 0, input.h );
+		Assert.False( input.is_break_pressed );
+		Assert.Equal( 0, Pref( "is_jump_pressed" ) );
+
 		float forkHeight = Find( "Fork" ).transform.localPosition.y;
 		Find( "ForwardSuspension" ).transform.localPosition += Vector3.up * 0.05f;
 		this.Do( "frames 1" );
@@ -75,20 +87,43 @@ public class StageTests : GameTest {
 		Assert.Equal( 0, Pref( "is_grounded" ) );
 	}
 
-	[Fact]
-	public void ThrottleTouchEndingOffTheButtonStaysHeld() {
-		this.Ride();
-		GUITexture race = Find( "Race_Btn" ).GetComponent<GUITexture>();
+	private static readonly string[] held = { "Race_Btn", "Left_Btn", "Break_Btn", "Jump_Btn", "Right_Btn" };
 
-		EngineHost.SetTouches( new Touch { phase = TouchPhase.Began, position = new Vector2( race.pixelInset.x + 1, race.pixelInset.y + 1 ) } );
-		this.Do( "frames 1" );
-		EngineHost.SetTouches( new Touch { phase = TouchPhase.Ended, position = new Vector2( 900, 590 ) } );
+	/// <summary>
+	/// One finger a button, by its place in held: each touch begins on its button's corner or ends
+	/// off every button, for one frame.
+	/// </summary>
+	private void Touches( TouchPhase phase, params string[] buttons ) {
+		EngineHost.SetTouches( buttons.Select( button => {
+			Rect inset = Find( button ).GetComponent<GUITexture>().pixelInset;
+			Vector2 position = phase == TouchPhase.Began ? new Vector2( inset.x + 1, inset.y + 1 ) : new Vector2( 900, 590 );
+			return new Touch { fingerId = Array.IndexOf( held, button ), phase = phase, position = position };
+		} ).ToArray() );
 		this.Do( "frames 1" );
 		EngineHost.SetTouches();
-		this.Do( "frames 3" );
+	}
 
-		Assert.Equal( "race_btn_simple", race.texture.name );
-		Assert.Equal( 1.0f, Find( "MotorCycle" ).GetComponent<V2DInputController>().v, 3 );
+	[Fact]
+	public void EachFingerEndingOffItsButtonReleasesThatButtonAlone() {
+		this.Ride();
+		V2DInputController input = Find( "MotorCycle" ).GetComponent<V2DInputController>();
+
+		this.Touches( TouchPhase.Began, "Race_Btn", "Left_Btn", "Break_Btn", "Jump_Btn" );
+		this.Touches( TouchPhase.Ended, "Left_Btn", "Break_Btn", "Jump_Btn" );
+		Assert.Equal( 0, input.h );
+		Assert.False( input.is_break_pressed );
+		Assert.Equal( 0, Pref( "is_jump_pressed" ) );
+		this.Do( "frames 3" );
+		Assert.Equal( 1.0f, input.v, 3 );
+
+		this.Touches( TouchPhase.Began, "Right_Btn" );
+		this.Touches( TouchPhase.Ended, "Race_Btn" );
+		Assert.Equal( "race_btn_simple", Texture( "Race_Btn" ) );
+		Assert.Equal( 2, input.h );
+		this.Touches( TouchPhase.Ended, "Right_Btn" );
+		this.Do( "frames 10" );
+		Assert.Equal( 0, input.h );
+		Assert.Equal( 0, input.v );
 	}
 
 	[Fact]
@@ -108,10 +143,12 @@ public class StageTests : GameTest {
 	}
 
 	[Fact]
-	public void TwoStarsAddNoTrophy() {
+	public void TwoStarsAddNoTrophyThoughBikeAndRiderTouchOneInTheSameStep() {
 		this.Ride();
 
-		this.Do( "contact Star1 MotorCycle", "contact Star3 MotorCycle" );
+		Find( "Star1" ).SendMessage( "OnTriggerStay", Find( "MotorCycle" ).collider, SendMessageOptions.DontRequireReceiver );
+		Find( "Star1" ).SendMessage( "OnTriggerStay", Find( "Biker_Boy" ).collider, SendMessageOptions.DontRequireReceiver );
+		this.Do( "frames 1", "contact Star3 MotorCycle" );
 
 		Assert.Equal( 2, Pref( "current_Stars0" ) );
 		Assert.Equal( 0, Pref( "total_trophies" ) );
@@ -156,6 +193,10 @@ public class StageTests : GameTest {
 		Assert.NotNull( Find( "Next_Btn" ) );
 		Assert.Equal( 1, Pref( "total-unlock" ) );
 		Assert.Equal( 3, Pref( "Stars1" ) );
+
+		this.Ride();
+		this.Finish( 3 );
+		Assert.Equal( 1, Pref( "total-unlock" ) );
 	}
 
 	[Theory]
@@ -196,7 +237,9 @@ public class StageTests : GameTest {
 		Assert.Equal( "Stage2", Scene );
 		Assert.Equal( 2, Pref( "Stage-no" ) );
 
-		this.Do( "click Tap_To_Play", "contact Star1 MotorCycle", "click Pause_Btn", "click Replay_Btn", "frames 1" );
+		this.Do( "frames 1", "click Tap_To_Play", "contact Star1 MotorCycle", "click Pause_Btn", "enter Replay_Btn", "exit Replay_Btn", "enter Home_Btn", "exit Home_Btn", "frames 1" );
+		Assert.Null( Find( "Star1" ) );
+		this.Do( "click Replay_Btn", "frames 1" );
 		Assert.Equal( "Stage2", Scene );
 		Assert.NotNull( Find( "Star1" ) );
 		Assert.NotNull( Find( "Tap_To_Play" ) );

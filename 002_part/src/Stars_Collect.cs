@@ -9,6 +9,7 @@ public class Stars_Collect : MonoBehaviour {
 	int stage_number;
 	
 	static int temp;
+	bool collected;
 	void Start () 
 	{	
 		 stage_number=PlayerPrefs.GetInt("Stage-no");
@@ -25,8 +26,11 @@ public class Stars_Collect : MonoBehaviour {
 	}
 	void OnTriggerStay(Collider other) 
 	{
-		if(other.gameObject.tag=="Player"||other.gameObject.tag=="Biker_Boy")
+		// Bike and rider can both touch the star in one step, and Destroy waits for the frame's
+		// end, so a star counts only once.
+		if(!collected&&(other.gameObject.tag=="Player"||other.gameObject.tag=="Biker_Boy"))
 	   {
+			collected=true;
 	
 			temp++;
 			print(temp);

@@ -158,6 +158,10 @@ public class V2DGameSettingPanel : MonoBehaviour {
 	private void WheelsSettings() {
 
 		
+		// As in the Info tab, a destroyed wheel rebuilds the parts list before any slider reads it.
+		foreach (Wheel2D wh in this.vehicle.parts.wheels) 
+			if (wh == null) 
+				this.vehicle.parts.Refresh();
 		this.startY = 70.0f;
 		float stepY = 25.0f;
 		Rect boxRect = new Rect(0, this.startY, this.position.width - this.RIGHT_MARGIN + 30, 400); 

@@ -9,6 +9,7 @@ public class break_Btn : MonoBehaviour {
 	public GUITexture break_btn_gui_texture;
 	public Texture2D break_btn_simple;
 	public Texture2D break_btn_onclick;
+	int break_btn_finger_id = -1;
 	
 	void Start () 
 	{
@@ -32,17 +33,19 @@ public class break_Btn : MonoBehaviour {
 						bke_cont_break=GameObject.Find("MotorCycle");
 						bke_cont_break_script=bke_cont_break.GetComponent<V2DInputController>();
 						bke_cont_break_script.is_break_pressed =true;
+						break_btn_finger_id=touch.fingerId;
 				
 				}
             }
 			
 					
-					// The brake releases only when the touch ends over the button; the texture
-					// resets either way.
+					// The brake releases when a touch ends over the button or the finger that
+					// pressed it ends anywhere; the texture resets either way.
 					if (touch.phase == TouchPhase.Ended) 
 					{
-								if(break_btn_gui_texture.HitTest(touch.position))
+								if(break_btn_gui_texture.HitTest(touch.position)||touch.fingerId==break_btn_finger_id)
 								{
+								break_btn_finger_id=-1;
 								 GameObject bke_cont_break;
             					V2DInputController bke_cont_break_script;
 								bke_cont_break=GameObject.Find("MotorCycle");
@@ -65,7 +68,7 @@ public class break_Btn : MonoBehaviour {
 	{
 		break_btn_gui_texture.texture=break_btn_onclick;
 		// With a mouse, the brake engages as soon as the pointer is over the button, and OnMouseUp
-		// releases it.
+		// or OnMouseExit releases it.
 		if(!IsMobile())
 		{
 		GameObject bke_cont_break;
@@ -80,7 +83,7 @@ public class break_Btn : MonoBehaviour {
 	void OnMouseExit()
 	{
 		break_btn_gui_texture.texture=break_btn_simple;
-
+		OnMouseUp();
 	}
 	
 	void OnMouseUp()

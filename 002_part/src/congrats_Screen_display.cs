@@ -28,13 +28,16 @@ public class congrats_Screen_display : global::UnityEngine.MonoBehaviour
         // possible count, 0 through 3 when three is the top value.
         this.star_number = global::UnityEngine.PlayerPrefs.GetInt("current_Stars" + this.stage_number);
         this.current_stars.texture = this.stars[this.star_number];
-        // Three stars enables the next button and raises the unlocked stage count by one each time
-        // this screen starts, so replaying a three star stage raises it again.
+        // Three stars enables the next button and raises the unlocked stage count by one, the first
+        // time this stage gets three stars.
         if (this.star_number == 3)
         {
             this.nextBtn_On_Off.SetActive(true);
             int @int = global::UnityEngine.PlayerPrefs.GetInt("total-unlock");
-            @int++;
+            if (global::UnityEngine.PlayerPrefs.GetInt("Stars" + this.stage_number) < 3)
+            {
+                @int++;
+            }
             global::UnityEngine.PlayerPrefs.SetInt("total-unlock", @int);
             global::UnityEngine.PlayerPrefs.SetInt("Stars" + this.stage_number, this.star_number);
         }

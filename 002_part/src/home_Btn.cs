@@ -51,11 +51,14 @@ public class home_Btn : global::UnityEngine.MonoBehaviour
         {
         }
     }
-    /// <summary>
-    /// With a mouse, leaving the button is what triggers the menu load; a mobile build never
-    /// reaches it.
-    /// </summary>
     private void OnMouseExit()
+    {
+        this.home_btn_gui_texture.texture = this.home_btn_simple;
+    }
+    /// <summary>
+    /// With a mouse, a release over the button loads the menu; a mobile build never reaches it.
+    /// </summary>
+    private void OnMouseUp()
     {
         if (!this.IsMobile())
         {

@@ -7,6 +7,7 @@ public class jump_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.GUITexture jump_btn_gui_texture;
     public global::UnityEngine.Texture2D jump_btn_simple;
     public global::UnityEngine.Texture2D jump_btn_onclick;
+    private int jump_btn_finger_id = -1;
     public jump_Btn()
     {
     }
@@ -24,14 +25,16 @@ public class jump_Btn : global::UnityEngine.MonoBehaviour
                 if (touch.phase == global::UnityEngine.TouchPhase.Began && this.jump_btn_gui_texture.HitTest(touch.position))
                 {
                     this.jump_btn_gui_texture.texture = this.jump_btn_onclick;
-                    // Flag stays 1 until a touch ends over the button, so releasing the finger off
-                    // the button leaves the jump held.
+                    // Flag stays 1 until a touch ends over the button or the finger that pressed it
+                    // ends anywhere.
                     global::UnityEngine.PlayerPrefs.SetInt("is_jump_pressed", 1);
+                    this.jump_btn_finger_id = touch.fingerId;
                 }
                 if (touch.phase == global::UnityEngine.TouchPhase.Ended)
                 {
-                    if (this.jump_btn_gui_texture.HitTest(touch.position))
+                    if (this.jump_btn_gui_texture.HitTest(touch.position) || touch.fingerId == this.jump_btn_finger_id)
                     {
+                        this.jump_btn_finger_id = -1;
                         global::UnityEngine.PlayerPrefs.SetInt("is_jump_pressed", 0);
                     }
                     this.jump_btn_gui_texture.texture = this.jump_btn_simple;
@@ -44,7 +47,7 @@ public class jump_Btn : global::UnityEngine.MonoBehaviour
         return global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.Android || global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.IPhonePlayer;
     }
     /// <summary>
-    /// With a mouse, hovering sets the jump flag and releasing the mouse button clears it.
+    /// With a mouse, hovering sets the jump flag, and releasing the mouse button or leaving clears it.
     /// </summary>
     private void OnMouseEnter()
     {
@@ -57,6 +60,7 @@ public class jump_Btn : global::UnityEngine.MonoBehaviour
     private void OnMouseExit()
     {
         this.jump_btn_gui_texture.texture = this.jump_btn_simple;
+        this.OnMouseUp();
     }
     private void OnMouseUp()
     {

@@ -6,6 +6,7 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.GUITexture left_btn_gui_texture;
     public global::UnityEngine.Texture2D left_btn_simple;
     public global::UnityEngine.Texture2D left_btn_onclick;
+    private int left_btn_finger_id = -1;
     public left_balance_Btn()
     {
     }
@@ -28,13 +29,14 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
                     global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
                     V2DInputController component = gameObject.GetComponent<V2DInputController>();
                     component.h = -2f;
+                    this.left_btn_finger_id = touch.fingerId;
                 }
-                // A touch that ends outside the button leaves h at -2, so the lean continues until
-                // a later release over the button.
+                // The finger that pressed the button stops the lean wherever it ends.
                 if (touch.phase == global::UnityEngine.TouchPhase.Ended)
                 {
-                    if (this.left_btn_gui_texture.HitTest(touch.position))
+                    if (this.left_btn_gui_texture.HitTest(touch.position) || touch.fingerId == this.left_btn_finger_id)
                     {
+                        this.left_btn_finger_id = -1;
                         global::UnityEngine.GameObject gameObject2 = global::UnityEngine.GameObject.Find("MotorCycle");
                         V2DInputController component2 = gameObject2.GetComponent<V2DInputController>();
                         component2.h = 0f;
@@ -49,8 +51,8 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
         return global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.Android || global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.IPhonePlayer;
     }
     /// <summary>
-    /// With a mouse, hovering starts the lean and releasing the mouse button over it stops the
-    /// lean; leaving only resets the texture.
+    /// With a mouse, hovering starts the lean, and releasing the mouse button over it or leaving
+    /// it stops the lean.
     /// </summary>
     private void OnMouseEnter()
     {
@@ -65,6 +67,7 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
     private void OnMouseExit()
     {
         this.left_btn_gui_texture.texture = this.left_btn_simple;
+        this.OnMouseUp();
     }
     private void OnMouseUp()
     {

@@ -45,11 +45,15 @@ public class play_Btn_GP : global::UnityEngine.MonoBehaviour
     {
         this.play_btn_gui_texture.texture = this.play_btn_onclick;
     }
+    private void OnMouseExit()
+    {
+        this.play_btn_gui_texture.texture = this.play_btn_simple;
+    }
     /// <summary>
-    /// With a mouse, leaving the button is what switches the screen and plays the sound; mobile
+    /// With a mouse, a release over the button switches the screen and plays the sound; mobile
     /// builds skip it.
     /// </summary>
-    private void OnMouseExit()
+    private void OnMouseUp()
     {
         this.play_btn_gui_texture.texture = this.play_btn_simple;
         if (!this.IsMobile())

@@ -10,6 +10,7 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.GameObject bike_idle_sound;
     public global::UnityEngine.GameObject bike_run_sound;
     private bool is_race_btn_pressed;
+    private int race_btn_finger_id = -1;
     private float volume_current_value;
     public race_Btn()
     {
@@ -33,14 +34,16 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
                 {
                     this.race_btn_gui_texture.texture = this.race_btn_onclick;
                     this.is_race_btn_pressed = true;
+                    this.race_btn_finger_id = touch.fingerId;
                 }
                 if (touch.phase == global::UnityEngine.TouchPhase.Ended)
                 {
-                    if (this.race_btn_gui_texture.HitTest(touch.position))
+                    // A release over the button, or of the finger that pressed it wherever it ends,
+                    // clears the held state.
+                    if (this.race_btn_gui_texture.HitTest(touch.position) || touch.fingerId == this.race_btn_finger_id)
                     {
-                        // Only a release over the button clears the held state; a finger that
-                        // slides off keeps the throttle on.
                         this.is_race_btn_pressed = false;
+                        this.race_btn_finger_id = -1;
                     }
                     this.race_btn_gui_texture.texture = this.race_btn_simple;
                 }

@@ -49,10 +49,15 @@ public class replay_Btn : global::UnityEngine.MonoBehaviour
     {
         this.replay_btn_gui_texture.texture = this.replay_btn_onclick;
     }
-    /// <summary>
-    /// With a mouse, leaving the button triggers the replay; on mobile only the texture changes.
-    /// </summary>
     private void OnMouseExit()
+    {
+        this.replay_btn_gui_texture.texture = this.replay_btn_simple;
+    }
+    /// <summary>
+    /// With a mouse, a release over the button triggers the replay; on mobile only the texture
+    /// changes.
+    /// </summary>
+    private void OnMouseUp()
     {
         this.replay_btn_gui_texture.texture = this.replay_btn_simple;
         if (!this.IsMobile())

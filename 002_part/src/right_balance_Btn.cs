@@ -6,6 +6,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.GUITexture right_btn_gui_texture;
     public global::UnityEngine.Texture2D right_btn_simple;
     public global::UnityEngine.Texture2D right_btn_onclick;
+    private int right_btn_finger_id = -1;
     public right_balance_Btn()
     {
     }
@@ -28,12 +29,14 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
                     global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
                     V2DInputController component = gameObject.GetComponent<V2DInputController>();
                     component.h = 2f;
+                    this.right_btn_finger_id = touch.fingerId;
                 }
-                // A touch ending outside the button keeps h at 2 until a later release over it.
+                // The finger that pressed the button stops the lean wherever it ends.
                 if (touch.phase == global::UnityEngine.TouchPhase.Ended)
                 {
-                    if (this.right_btn_gui_texture.HitTest(touch.position))
+                    if (this.right_btn_gui_texture.HitTest(touch.position) || touch.fingerId == this.right_btn_finger_id)
                     {
+                        this.right_btn_finger_id = -1;
                         global::UnityEngine.GameObject gameObject2 = global::UnityEngine.GameObject.Find("MotorCycle");
                         V2DInputController component2 = gameObject2.GetComponent<V2DInputController>();
                         component2.h = 0f;
@@ -48,8 +51,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
         return global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.Android || global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.IPhonePlayer;
     }
     /// <summary>
-    /// With a mouse, hovering starts the lean and releasing the mouse button stops it; leaving only
-    /// changes the texture.
+    /// With a mouse, hovering starts the lean, and releasing the mouse button or leaving stops it.
     /// </summary>
     private void OnMouseEnter()
     {
@@ -64,6 +66,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
     private void OnMouseExit()
     {
         this.right_btn_gui_texture.texture = this.right_btn_simple;
+        this.OnMouseUp();
     }
     private void OnMouseUp()
     {

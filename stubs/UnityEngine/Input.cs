@@ -14,6 +14,7 @@ namespace UnityEngine {
 
 	public struct Touch {
 
+		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position;
 	}
