@@ -16,9 +16,6 @@ public class congrats_Screen_display : global::UnityEngine.MonoBehaviour
     private int star_number;
     private int stage_number;
     private int star_max_in_level;
-    public congrats_Screen_display()
-    {
-    }
     private void Start()
     {
         global::UnityEngine.MonoBehaviour.print("Calling Heyzap");

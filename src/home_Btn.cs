@@ -8,9 +8,6 @@ public class home_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D home_btn_simple;
     public global::UnityEngine.Texture2D home_btn_onclick;
     public global::UnityEngine.AudioClip btn_pressed_sound;
-    public home_Btn()
-    {
-    }
     private void Start()
     {
     }

@@ -6,9 +6,6 @@ public class is_grounded_check : global::UnityEngine.MonoBehaviour
 {
     public global::UnityEngine.GameObject motor_bike;
     public int is_jump_pressed;
-    public is_grounded_check()
-    {
-    }
     private void Start()
     {
         global::UnityEngine.PlayerPrefs.SetInt("is_grounded", 1);

@@ -8,9 +8,6 @@ public class jump_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D jump_btn_simple;
     public global::UnityEngine.Texture2D jump_btn_onclick;
     private int jump_btn_finger_id = -1;
-    public jump_Btn()
-    {
-    }
     private void Start()
     {
     }

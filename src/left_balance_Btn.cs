@@ -7,9 +7,6 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D left_btn_simple;
     public global::UnityEngine.Texture2D left_btn_onclick;
     private int left_btn_finger_id = -1;
-    public left_balance_Btn()
-    {
-    }
     private void Start()
     {
     }

@@ -8,9 +8,6 @@ public class next_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D next_btn_simple;
     public global::UnityEngine.Texture2D next_btn_onclick;
     public global::UnityEngine.AudioClip btn_pressed_sound;
-    public next_Btn()
-    {
-    }
     private void Start()
     {
     }

@@ -6,9 +6,6 @@ public class pause_Btn : global::UnityEngine.MonoBehaviour
 {
     public global::UnityEngine.GUITexture pause_btn_gui_texture;
     public global::UnityEngine.Texture2D pause_btn_simple;
-    public pause_Btn()
-    {
-    }
     private void Start()
     {
         this.pause_btn_gui_texture.texture = this.pause_btn_simple;

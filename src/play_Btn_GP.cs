@@ -7,9 +7,6 @@ public class play_Btn_GP : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D play_btn_simple;
     public global::UnityEngine.Texture2D play_btn_onclick;
     public global::UnityEngine.AudioClip btn_pressed_sound;
-    public play_Btn_GP()
-    {
-    }
     private void Start()
     {
     }

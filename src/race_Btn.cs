@@ -12,9 +12,6 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
     private bool is_race_btn_pressed;
     private int race_btn_finger_id = -1;
     private float volume_current_value;
-    public race_Btn()
-    {
-    }
     private void Start()
     {
         this.volume_current_value = (float)global::UnityEngine.PlayerPrefs.GetInt("Volume_main_back_ground");

@@ -7,9 +7,6 @@ public class rate_btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D rate_btn_simple;
     public global::UnityEngine.Texture2D rate_btn_onclick;
     public global::UnityEngine.AudioClip btn_pressed_sound;
-    public rate_btn()
-    {
-    }
     private void Start()
     {
     }

@@ -8,9 +8,6 @@ public class replay_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D replay_btn_onclick;
     public global::UnityEngine.AudioClip btn_pressed_sound;
     private int add_when_to_show;
-    public replay_Btn()
-    {
-    }
     private void Start()
     {
     }

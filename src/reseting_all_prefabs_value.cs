@@ -5,9 +5,6 @@
 public class reseting_all_prefabs_value : global::UnityEngine.MonoBehaviour
 {
     private int temp;
-    public reseting_all_prefabs_value()
-    {
-    }
     private void Start()
     {
         if (!global::UnityEngine.PlayerPrefs.HasKey("Music_main_back_ground"))

@@ -7,9 +7,6 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
     public global::UnityEngine.Texture2D right_btn_simple;
     public global::UnityEngine.Texture2D right_btn_onclick;
     private int right_btn_finger_id = -1;
-    public right_balance_Btn()
-    {
-    }
     private void Start()
     {
     }

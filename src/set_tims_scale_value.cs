@@ -5,9 +5,6 @@
 public class set_tims_scale_value : global::UnityEngine.MonoBehaviour
 {
     public global::UnityEngine.GameObject loading_screen_gui;
-    public set_tims_scale_value()
-    {
-    }
     private void Start()
     {
         global::UnityEngine.Time.timeScale = 1f;

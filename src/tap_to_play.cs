@@ -10,9 +10,6 @@ public class tap_to_play : global::UnityEngine.MonoBehaviour
     /// The counter is static, so the taps count across scene loads, one tap to play per load.
     /// </summary>
     private static int add_num;
-    public tap_to_play()
-    {
-    }
     private void Start()
     {
     }

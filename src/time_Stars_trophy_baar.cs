@@ -13,9 +13,6 @@ public class time_Stars_trophy_baar : global::UnityEngine.MonoBehaviour
     private int temp;
     private float time_played;
     private string minSec;
-    public time_Stars_trophy_baar()
-    {
-    }
     private void Start()
     {
         this.stage_number = global::UnityEngine.PlayerPrefs.GetInt("Stage-no");

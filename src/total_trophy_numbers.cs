@@ -5,9 +5,6 @@ public class total_trophy_numbers : global::UnityEngine.MonoBehaviour
 {
     private int total_trophy;
     public global::UnityEngine.GUIText trophy_number_gui;
-    public total_trophy_numbers()
-    {
-    }
     private void Start()
     {
         this.total_trophy = global::UnityEngine.PlayerPrefs.GetInt("total_trophies");
