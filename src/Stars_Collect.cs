@@ -8,7 +8,7 @@ public class Stars_Collect : MonoBehaviour {
 	
 	int stage_number;
 	
-	static int temp;
+	static int star_count;
 	bool collected;
 	void Start () 
 	{	
@@ -16,7 +16,7 @@ public class Stars_Collect : MonoBehaviour {
 		PlayerPrefs.SetInt("current_Stars"+stage_number,0);
 		// Every star resets the shared counter at Start, so it starts at 0 each time the level
 		// loads.
-		temp=0;
+		star_count=0;
 	}
 	
 	// Update is called once per frame
@@ -32,15 +32,15 @@ public class Stars_Collect : MonoBehaviour {
 	   {
 			collected=true;
 	
-			temp++;
-			print(temp);
+			star_count++;
+			print(star_count);
 			// Destroy takes effect at the end of the frame, so the code below still runs once for
 			// this pickup.
 			Destroy(gameObject);
 			
-			PlayerPrefs.SetInt("current_Stars"+stage_number,temp);
+			PlayerPrefs.SetInt("current_Stars"+stage_number,star_count);
 			// A third star in the stage adds one trophy to the lifetime total.
-			if(temp==3)
+			if(star_count==3)
 			{
 			int total_trophies=PlayerPrefs.GetInt("total_trophies");
 			total_trophies++;

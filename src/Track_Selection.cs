@@ -12,7 +12,7 @@ public class Track_Selection : MonoBehaviour {
 	public Texture2D track_3;
 	public Texture2D track_4;
 	
-	void Strat () 
+	void Start () 
 	{
 	
 

@@ -30,12 +30,12 @@ public class congrats_Screen_display : global::UnityEngine.MonoBehaviour
         if (this.star_number == 3)
         {
             this.nextBtn_On_Off.SetActive(true);
-            int @int = global::UnityEngine.PlayerPrefs.GetInt("total-unlock");
+            int total_unlock = global::UnityEngine.PlayerPrefs.GetInt("total-unlock");
             if (global::UnityEngine.PlayerPrefs.GetInt("Stars" + this.stage_number) < 3)
             {
-                @int++;
+                total_unlock++;
             }
-            global::UnityEngine.PlayerPrefs.SetInt("total-unlock", @int);
+            global::UnityEngine.PlayerPrefs.SetInt("total-unlock", total_unlock);
             global::UnityEngine.PlayerPrefs.SetInt("Stars" + this.stage_number, this.star_number);
         }
         else
@@ -51,10 +51,10 @@ public class congrats_Screen_display : global::UnityEngine.MonoBehaviour
         }
         this.current_time_val = global::UnityEngine.PlayerPrefs.GetInt("current_stage_time");
         // Seconds shown as minutes and two digit seconds, so 125 becomes "2:05".
-        string text = string.Format("{0}:{1:00}", this.current_time_val / 60, this.current_time_val % 60);
-        this.current_time.text = text;
+        string current_time_text = string.Format("{0}:{1:00}", this.current_time_val / 60, this.current_time_val % 60);
+        this.current_time.text = current_time_text;
         this.best_time_val = global::UnityEngine.PlayerPrefs.GetInt("best_time" + this.stage_number);
-        string text2 = string.Format("{0}:{1:00}", this.best_time_val / 60, this.best_time_val % 60);
+        string best_time_text = string.Format("{0}:{1:00}", this.best_time_val / 60, this.best_time_val % 60);
         // A stored best of zero counts as no best yet, so the current time is taken as the first
         // best.
         if (this.best_time_val > 0)
@@ -63,16 +63,16 @@ public class congrats_Screen_display : global::UnityEngine.MonoBehaviour
             if (this.best_time_val > this.current_time_val)
             {
                 global::UnityEngine.PlayerPrefs.SetInt("best_time" + this.stage_number, this.current_time_val);
-                this.best_time.text = text;
+                this.best_time.text = current_time_text;
             }
             else
             {
-                this.best_time.text = text2;
+                this.best_time.text = best_time_text;
             }
         }
         else
         {
-            this.best_time.text = text;
+            this.best_time.text = current_time_text;
             global::UnityEngine.PlayerPrefs.SetInt("best_time" + this.stage_number, this.current_time_val);
         }
     }

@@ -31,9 +31,9 @@ public class next_Btn : global::UnityEngine.MonoBehaviour
                         this.next_btn_gui_texture.texture = this.next_btn_simple;
                         // Stage number is saved before loading so the new scene reads the new
                         // value.
-                        int @int = global::UnityEngine.PlayerPrefs.GetInt("Stage-no");
-                        @int++;
-                        global::UnityEngine.PlayerPrefs.SetInt("Stage-no", @int);
+                        int stage_no = global::UnityEngine.PlayerPrefs.GetInt("Stage-no");
+                        stage_no++;
+                        global::UnityEngine.PlayerPrefs.SetInt("Stage-no", stage_no);
                         // Touch loads the scene by the name "Stage" plus the number, so stage 3
                         // loads "Stage3".
                         global::UnityEngine.Application.LoadLevel("Stage" + global::UnityEngine.PlayerPrefs.GetInt("Stage-no"));
@@ -57,9 +57,9 @@ public class next_Btn : global::UnityEngine.MonoBehaviour
         {
             this.play_Audio_Clip();
             this.next_btn_gui_texture.texture = this.next_btn_simple;
-            int @int = global::UnityEngine.PlayerPrefs.GetInt("Stage-no");
-            @int++;
-            global::UnityEngine.PlayerPrefs.SetInt("Stage-no", @int);
+            int stage_no = global::UnityEngine.PlayerPrefs.GetInt("Stage-no");
+            stage_no++;
+            global::UnityEngine.PlayerPrefs.SetInt("Stage-no", stage_no);
             // Mouse path loads by the scene's build index instead of by name, so it only opens the
             // same stage if the build order lines up with the stage numbers.
             global::UnityEngine.Application.LoadLevel(global::UnityEngine.PlayerPrefs.GetInt("Stage-no"));

@@ -4,7 +4,7 @@
 /// </summary>
 public class reseting_all_prefabs_value : global::UnityEngine.MonoBehaviour
 {
-    private int temp;
+    private int total_unlock;
     private void Start()
     {
         if (!global::UnityEngine.PlayerPrefs.HasKey("Music_main_back_ground"))
@@ -21,11 +21,11 @@ public class reseting_all_prefabs_value : global::UnityEngine.MonoBehaviour
         }
         // Unlocked count is raised to at least 1 so the first stage is always open, including when
         // the key is missing and reads as 0.
-        this.temp = global::UnityEngine.PlayerPrefs.GetInt("total-unlock");
-        if (this.temp < 1)
+        this.total_unlock = global::UnityEngine.PlayerPrefs.GetInt("total-unlock");
+        if (this.total_unlock < 1)
         {
-            this.temp++;
-            global::UnityEngine.PlayerPrefs.SetInt("total-unlock", this.temp);
+            this.total_unlock++;
+            global::UnityEngine.PlayerPrefs.SetInt("total-unlock", this.total_unlock);
         }
         if (!global::UnityEngine.PlayerPrefs.HasKey("add_when_to_display"))
         {
