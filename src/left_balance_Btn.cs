@@ -23,9 +23,7 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
                     this.left_btn_gui_texture.texture = this.left_btn_onclick;
                     // Looks up the bike by name on each press, so the bike object must be named
                     // exactly MotorCycle.
-                    global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-                    V2DInputController component = gameObject.GetComponent<V2DInputController>();
-                    component.h = -2f;
+                    global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = -2f;
                     this.left_btn_finger_id = touch.fingerId;
                 }
                 // The finger that pressed the button stops the lean wherever it ends.
@@ -34,9 +32,7 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
                     if (this.left_btn_gui_texture.HitTest(touch.position) || touch.fingerId == this.left_btn_finger_id)
                     {
                         this.left_btn_finger_id = -1;
-                        global::UnityEngine.GameObject gameObject2 = global::UnityEngine.GameObject.Find("MotorCycle");
-                        V2DInputController component2 = gameObject2.GetComponent<V2DInputController>();
-                        component2.h = 0f;
+                        global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = 0f;
                     }
                     this.left_btn_gui_texture.texture = this.left_btn_simple;
                 }
@@ -56,9 +52,7 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
         this.left_btn_gui_texture.texture = this.left_btn_onclick;
         if (!this.IsMobile())
         {
-            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-            V2DInputController component = gameObject.GetComponent<V2DInputController>();
-            component.h = -2f;
+            global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = -2f;
         }
     }
     private void OnMouseExit()
@@ -70,9 +64,7 @@ public class left_balance_Btn : global::UnityEngine.MonoBehaviour
     {
         if (!this.IsMobile())
         {
-            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-            V2DInputController component = gameObject.GetComponent<V2DInputController>();
-            component.h = 0f;
+            global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = 0f;
         }
     }
 }

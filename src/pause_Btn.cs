@@ -47,8 +47,6 @@ public class pause_Btn : global::UnityEngine.MonoBehaviour
         global::UnityEngine.MonoBehaviour.print("Calling Chartboost");
         // The switcher object must be named exactly Screen_Switcher_Game_Play for this lookup to
         // find it.
-        global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
-        Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
-        component.game_play_screen_has_to_display = 2;
+        global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play").GetComponent<Screen_Switcher_Game_Play>().game_play_screen_has_to_display = 2;
     }
 }

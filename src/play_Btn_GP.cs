@@ -29,9 +29,7 @@ public class play_Btn_GP : global::UnityEngine.MonoBehaviour
                     if (this.play_btn_gui_texture.HitTest(touch.position))
                     {
                         this.play_Audio_Clip();
-                        global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
-                        Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
-                        component.game_play_screen_has_to_display = 1;
+                        global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play").GetComponent<Screen_Switcher_Game_Play>().game_play_screen_has_to_display = 1;
                     }
                     this.play_btn_gui_texture.texture = this.play_btn_simple;
                 }
@@ -56,9 +54,7 @@ public class play_Btn_GP : global::UnityEngine.MonoBehaviour
         if (!this.IsMobile())
         {
             this.play_Audio_Clip();
-            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
-            Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
-            component.game_play_screen_has_to_display = 1;
+            global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play").GetComponent<Screen_Switcher_Game_Play>().game_play_screen_has_to_display = 1;
         }
     }
     private bool IsMobile()

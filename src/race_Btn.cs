@@ -19,8 +19,7 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
     private void Update()
     {
         // Bike lookup runs every frame, even when no touch is active.
-        global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-        V2DInputController component = gameObject.GetComponent<V2DInputController>();
+        V2DInputController input_controller = global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>();
         if (global::UnityEngine.Input.touchCount > 0)
         {
             global::UnityEngine.Touch[] touches = global::UnityEngine.Input.touches;
@@ -50,13 +49,13 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
         {
             // The check runs before the add, so v can reach 2.2 for one frame, for example 2.0
             // becomes 2.2 and the next frame clamps it back to 2.
-            if (component.v <= 2f)
+            if (input_controller.v <= 2f)
             {
-                component.v += 0.2f;
+                input_controller.v += 0.2f;
             }
             else
             {
-                component.v = 2f;
+                input_controller.v = 2f;
             }
         }
         else
@@ -65,13 +64,13 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
             {
                 // Stepping down from 2 reaches a small leftover below 0.2, which this branch then
                 // sets to exactly 0.
-                if ((double)component.v >= 0.2)
+                if ((double)input_controller.v >= 0.2)
                 {
-                    component.v -= 0.2f;
+                    input_controller.v -= 0.2f;
                 }
                 else
                 {
-                    component.v = 0f;
+                    input_controller.v = 0f;
                 }
             }
         }

@@ -28,11 +28,9 @@ public class replay_Btn : global::UnityEngine.MonoBehaviour
                     if (this.replay_btn_gui_texture.HitTest(touch.position))
                     {
                         this.play_Audio_Clip();
-                        global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
                         // The screen value is set on the old scene's switcher just before the
                         // reload replaces that scene.
-                        Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
-                        component.game_play_screen_has_to_display = 5;
+                        global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play").GetComponent<Screen_Switcher_Game_Play>().game_play_screen_has_to_display = 5;
                         // Reloads by the current build index, so the same stage restarts from its
                         // scene defaults.
                         global::UnityEngine.Application.LoadLevel(global::UnityEngine.Application.loadedLevel);
@@ -60,9 +58,7 @@ public class replay_Btn : global::UnityEngine.MonoBehaviour
         if (!this.IsMobile())
         {
             this.play_Audio_Clip();
-            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
-            Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
-            component.game_play_screen_has_to_display = 5;
+            global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play").GetComponent<Screen_Switcher_Game_Play>().game_play_screen_has_to_display = 5;
             global::UnityEngine.Application.LoadLevel(global::UnityEngine.Application.loadedLevel);
         }
     }

@@ -23,9 +23,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
                     this.right_btn_gui_texture.texture = this.right_btn_onclick;
                     // The bike must be named exactly MotorCycle; if the lookup returns null, the
                     // next line throws.
-                    global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-                    V2DInputController component = gameObject.GetComponent<V2DInputController>();
-                    component.h = 2f;
+                    global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = 2f;
                     this.right_btn_finger_id = touch.fingerId;
                 }
                 // The finger that pressed the button stops the lean wherever it ends.
@@ -34,9 +32,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
                     if (this.right_btn_gui_texture.HitTest(touch.position) || touch.fingerId == this.right_btn_finger_id)
                     {
                         this.right_btn_finger_id = -1;
-                        global::UnityEngine.GameObject gameObject2 = global::UnityEngine.GameObject.Find("MotorCycle");
-                        V2DInputController component2 = gameObject2.GetComponent<V2DInputController>();
-                        component2.h = 0f;
+                        global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = 0f;
                     }
                     this.right_btn_gui_texture.texture = this.right_btn_simple;
                 }
@@ -55,9 +51,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
         this.right_btn_gui_texture.texture = this.right_btn_onclick;
         if (!this.IsMobile())
         {
-            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-            V2DInputController component = gameObject.GetComponent<V2DInputController>();
-            component.h = 2f;
+            global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = 2f;
         }
     }
     private void OnMouseExit()
@@ -69,9 +63,7 @@ public class right_balance_Btn : global::UnityEngine.MonoBehaviour
     {
         if (!this.IsMobile())
         {
-            global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("MotorCycle");
-            V2DInputController component = gameObject.GetComponent<V2DInputController>();
-            component.h = 0f;
+            global::UnityEngine.GameObject.Find("MotorCycle").GetComponent<V2DInputController>().h = 0f;
         }
     }
 }

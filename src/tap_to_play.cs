@@ -46,9 +46,7 @@ public class tap_to_play : global::UnityEngine.MonoBehaviour
             global::UnityEngine.GameObject.Find("ChartBoostAdds").SendMessage("Show_Chart_Boost_Adds");
             tap_to_play.add_num = 0;
         }
-        global::UnityEngine.GameObject gameObject = global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play");
-        Screen_Switcher_Game_Play component = gameObject.GetComponent<Screen_Switcher_Game_Play>();
         // Screen 1 is the same value the resume button sets.
-        component.game_play_screen_has_to_display = 1;
+        global::UnityEngine.GameObject.Find("Screen_Switcher_Game_Play").GetComponent<Screen_Switcher_Game_Play>().game_play_screen_has_to_display = 1;
     }
 }
