@@ -14,7 +14,7 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
     private float volume_current_value;
     private void Start()
     {
-        this.volume_current_value = (float)global::UnityEngine.PlayerPrefs.GetInt("Volume_main_back_ground");
+        this.volume_current_value = global::UnityEngine.PlayerPrefs.GetInt("Volume_main_back_ground");
     }
     private void Update()
     {
@@ -64,7 +64,7 @@ public class race_Btn : global::UnityEngine.MonoBehaviour
             {
                 // Stepping down from 2 reaches a small leftover below 0.2, which this branch then
                 // sets to exactly 0.
-                if ((double)input_controller.v >= 0.2)
+                if (input_controller.v >= 0.2)
                 {
                     input_controller.v -= 0.2f;
                 }
