@@ -51,7 +51,7 @@ public class VehicleChoose : MonoBehaviour {
 		Rect buttonGo = new Rect( 10 , Screen.height - 50 , 110 , 40 );
 
 		// Button width 110 plus a 20 gap: buttons at x = 10, 140, 270 and so on.
-		float padding = 110+20;
+		float padding = buttonGo.width+20;
 		if( GUI.Button(buttonGo, "Coupe") ) {
 
 			v2D="ShowCoupe";
